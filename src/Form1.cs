@@ -23,6 +23,32 @@ namespace ZenvaLia
 {
     public partial class Form1 : Form
     {
+        private BackgroundWorker currentWorker;
+        private BackgroundWorker bwLoadMessages;
+        private AlertForm alert;
+        private clsFolderList selectedFolder;
+        private PersonalStorage pst;
+        private string ostFilePath;
+        private List<MapiMessage> messageList;
+        private List<ExMailHeaderClass> headerList;
+        private List<clsFolderList> folderList = new List<clsFolderList>();
+        private bool isCanceled;
+        private string percentText;
+        private string folderText;
+        private string folderPath;
+        private string containerClass;
+        private bool folderSelected;
+        private IconListManager AIM;
+        private string status_text;
+        private string product_code = "POFFI365";
+        private string sign;
+        private LicenseInfo licenseInfo = new LicenseInfo();
+
+        public Form1()
+        {
+            InitializeComponent();
+        }
+
         private void bwLoadMessages_DoWork(object sender, DoWorkEventArgs e)
         {
             currentWorker = sender as BackgroundWorker;
@@ -57,6 +83,25 @@ namespace ZenvaLia
                 treeFolders.Enabled = true;
                 this.Cursor = Cursors.Default;
                 alert.ProgressStyle = ProgressBarStyle.Marquee;
+            }
+        }
+
+        private void bwLoadMessages_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        {
+            alert.ProgressValue = e.ProgressPercentage;
+        }
+
+        private void bwLoadMessages_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            alert.Close();
+        }
+
+        private void alert_Canceled(object sender, EventArgs e)
+        {
+            isCanceled = true;
+            if (currentWorker != null)
+            {
+                currentWorker.CancelAsync();
             }
         }
 
@@ -244,6 +289,62 @@ namespace ZenvaLia
             {
             }
             folderSelected = true;
+            RefreshOptions(null, null);
+        }
+
+        private void btnBrowse_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                dialog.Filter = "Outlook data files (*.ost;*.pst)|*.ost;*.pst|All files (*.*)|*.*";
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    ostFilePath = dialog.FileName;
+                    Control_load();
+                }
+            }
+        }
+
+        private void Control_load()
+        {
+            treeFolders.Nodes.Clear();
+            folderList.Clear();
+            olvMessages.ClearObjects();
+            if (!string.IsNullOrEmpty(ostFilePath))
+            {
+                try
+                {
+                    using (pst = PersonalStorage.FromFile(ostFilePath))
+                    {
+                        TreeNode rootNode = treeFolders.Nodes.Add(ostFilePath);
+                        AddFolderNodes(pst.RootFolder, rootNode);
+                        rootNode.Expand();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
+            }
+        }
+
+        private void AddFolderNodes(FolderInfo parentFolder, TreeNode parentNode)
+        {
+            foreach (FolderInfo subFolder in parentFolder.GetSubFolders())
+            {
+                TreeNode node = parentNode.Nodes.Add(subFolder.DisplayName);
+                folderList.Add(new clsFolderList { folderInfo = subFolder, TreeNode = node });
+                AddFolderNodes(subFolder, node);
+            }
+        }
+
+        private void RefreshOptions(object sender, EventArgs e)
+        {
+            txtServer.Enabled = folderSelected;
+            txtTenant.Enabled = folderSelected;
+            txtUsername.Enabled = folderSelected;
+            txtPassword.Enabled = folderSelected;
+            txtSPRoot.Enabled = folderSelected;
         }
 
         #region software_activation
@@ -280,6 +381,7 @@ namespace ZenvaLia
                 this.Invoke(new MethodInvoker(delegate
                 {
                     lblstatus.Text = "Checking Status. Please wait...";
+                    check_status(sender, e);
                 }));
             }
             else
@@ -304,7 +406,7 @@ namespace ZenvaLia
                     lblcontact.Visible = false;
                     lblactivate.Visible = false;
                 }
-
+                lblstatus.Text = status_text;
             }
         }
         public bool software_activation()
@@ -538,6 +640,21 @@ namespace ZenvaLia
             return sb.ToString();
 
         }
+        private string base64Decode(string text)
+        {
+            return Encoding.UTF8.GetString(Convert.FromBase64String(text));
+        }
+
+        private string Base64FilterFromXml(string text)
+        {
+            return text.Replace("\0", "").Replace("\uFEFF", "").Trim();
+        }
+
+        private string DecodeLicense(string text)
+        {
+            return base64Decode(text);
+        }
+
         private void msgbox(string msg)
         {
         }
