@@ -99,10 +99,7 @@ namespace ZenvaLia
         private void alert_Canceled(object sender, EventArgs e)
         {
             isCanceled = true;
-            if (currentWorker != null)
-            {
-                currentWorker.CancelAsync();
-            }
+            currentWorker.CancelAsync();
         }
 
         private void LoadMessages(clsFolderList folder)
