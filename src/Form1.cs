@@ -215,6 +215,10 @@ namespace ZenvaLia
                             }
                         }
                     }
+                    if (isCanceled)
+                    {
+                        return;
+                    }
                     folder.MessageList = messageList;
                     folder.MessageHeaderList = headerList;
                 }

@@ -156,6 +156,12 @@ namespace ZenvaLia.Tests
                     Field<AlertForm>(form, "alert").Controls.OfType<Button>().Single().PerformClick();
                     PumpUntil(() => Field<AlertForm>(form, "alert").IsDisposed);
                     Assert.Empty(list.Items);
+
+                    // A cancelled folder is not cached: selected again, it loads in full.
+                    tree.SelectedNode = inbox;
+                    tree.SelectedNode = tree.Nodes[0].Nodes[1];
+                    PumpUntil(() => Field<AlertForm>(form, "alert").IsDisposed);
+                    Assert.Equal(new[] { "Me<me@example.com>|Re: Plan|No" }, Rows(list));
                 }
             }
             finally
