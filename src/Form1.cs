@@ -144,7 +144,6 @@ namespace ZenvaLia
                         if (messageInfoCollection.Count > 0)
                         {
                             int count = 0;
-                            int counter = messageInfoCollection.Count;
                             foreach (MessageInfo messageInfo in messageInfoCollection)
                             {
                                 if (isCanceled)
@@ -199,14 +198,14 @@ namespace ZenvaLia
                                             if (message.Subject != null)
                                             {
                                                 alert.ProgressValue = count;
-                                                alert.prStatus = "Reading message " + count + " of " + counter + " : " + message.Subject.ToString() + " ...";
+                                                alert.prStatus = "Reading message " + count + " of " + total + " : " + message.Subject.ToString() + " ...";
                                             }
                                         }));
                                     }
                                     else if (message.Subject != null)
                                     {
                                         alert.ProgressValue = count;
-                                        alert.prStatus = "Reading message " + count + " of " + counter + " : " + message.Subject.ToString() + " ...";
+                                        alert.prStatus = "Reading message " + count + " of " + total + " : " + message.Subject.ToString() + " ...";
                                     }
                                 }
                                 catch
@@ -237,10 +236,8 @@ namespace ZenvaLia
                 try
                 {
                     TreeNode node = treeFolders.SelectedNode;
-                    string fullPath = "";
                     folderText = "";
-                    fullPath = node.FullPath;
-                    folderPath = fullPath.Replace(ostFilePath, "");
+                    folderPath = node.FullPath.Replace(ostFilePath, "");
                     selectedFolder = null;
                     foreach (clsFolderList item in folderList)
                     {
