@@ -130,14 +130,14 @@ namespace ZenvaLia
                             {
                                 alert.ProgressStyle = ProgressBarStyle.Blocks;
                                 alert.ProgressMaximumValue = messageInfoCollection.Count + 1;
-                                alert.prStatus = "Reading folder: " + folderInfo.RetrieveFullPath().ToString() + " ...";
+                                alert.prStatus = "Reading folder: " + folderInfo.RetrieveFullPath() + " ...";
                             }));
                         }
                         else
                         {
                             alert.ProgressStyle = ProgressBarStyle.Blocks;
                             alert.ProgressMaximumValue = messageInfoCollection.Count + 1;
-                            alert.prStatus = "Reading folder: " + folderInfo.RetrieveFullPath().ToString() + " ...";
+                            alert.prStatus = "Reading folder: " + folderInfo.RetrieveFullPath() + " ...";
                         }
 
                         int total = messageInfoCollection.Count;
@@ -198,14 +198,14 @@ namespace ZenvaLia
                                             if (message.Subject != null)
                                             {
                                                 alert.ProgressValue = count;
-                                                alert.prStatus = "Reading message " + count + " of " + total + " : " + message.Subject.ToString() + " ...";
+                                                alert.prStatus = "Reading message " + count + " of " + total + " : " + message.Subject + " ...";
                                             }
                                         }));
                                     }
                                     else if (message.Subject != null)
                                     {
                                         alert.ProgressValue = count;
-                                        alert.prStatus = "Reading message " + count + " of " + total + " : " + message.Subject.ToString() + " ...";
+                                        alert.prStatus = "Reading message " + count + " of " + total + " : " + message.Subject + " ...";
                                     }
                                 }
                                 catch
@@ -280,7 +280,7 @@ namespace ZenvaLia
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(ex.Message.ToString());
+                    MessageBox.Show(ex.Message);
                 }
             }
             catch
