@@ -38,7 +38,7 @@ namespace ZenvaLia
         private string folderPath;
         private string containerClass;
         private bool folderSelected;
-        private IconListManager AIM;
+        private IconListManager iconListManager;
         private string status_text;
         private string product_code = "POFFI365";
         private string sign;
@@ -354,7 +354,7 @@ namespace ZenvaLia
             imageListLarge.ColorDepth = ColorDepth.Depth32Bit;
             imageListSmall.ImageSize = new Size(16, 16);
             imageListLarge.ImageSize = new Size(16, 16);
-            AIM = new IconListManager(imageListSmall, imageListLarge);
+            iconListManager = new IconListManager(imageListSmall, imageListLarge);
             FastObjectListView.SmallImageList = imageListSmall;
             FastObjectListView.LargeImageList = imageListLarge;
             txtServer.Text = "";
